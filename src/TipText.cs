@@ -1,0 +1,7 @@
+using UnityEngine;
+
+[CreateAssetMenu(fileName = "MainTaskTip", menuName = "TaskTip", order = 0)]
+public class TipText : ScriptableObject
+{
+   public string[] levelMainTaskTip;
+}
